@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class VKGroup : MonoBehaviour
+{
+    public GameObject vk;
+    public void VKInvite()
+    {
+        Application.OpenURL("https://vk.com/examplegroup");
+    }
+
+
+    void Update()
+    {
+
+    }
+
+}
