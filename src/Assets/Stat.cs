@@ -30,5 +30,6 @@ public class Stat : MonoBehaviour
 
     void Update()
     {
+        moneySellOne = PlayerPrefs.GetInt("MoneySell");
     }
 }

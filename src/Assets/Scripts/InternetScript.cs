@@ -83,6 +83,7 @@ public class InternetScript : MonoBehaviour
 	// Update is called once per frame
 	void Update () 
 	{
+		mmin = PlayerPrefs.GetInt ("MoneySell");
 		MoneyI = PlayerPrefs.GetInt ("Money");
 		LevelI = PlayerPrefs.GetInt ("Level");
 		if (MoneyI >=  2000 && LevelI >= 5 && PlayerPrefs.GetInt ("In1") == 0) 

@@ -238,6 +238,7 @@ public class MoneyMenu : MonoBehaviour {
         }
         
         Money = PlayerPrefs.GetInt("Money");
+        moner = PlayerPrefs.GetInt("Moner");
         if (Money < 100000)
         {
             moneyText.text = Money.ToString();
