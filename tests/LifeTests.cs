@@ -24,13 +24,23 @@ public class LifeTests : GameTest
     [Fact]
     public void MoneyShowsPlainBelowHundredThousandThenKThenKK()
     {
-        foreach (var (money, shown) in new[] { (99999, "99999"), (150000, "150к"), (2000000, "2кк") })
+        foreach (var (money, shown) in new[] { (99999, "99999"), (100000, "100к"), (150000, "150к"), (1000047, "1кк"), (2000000, "2кк") })
         {
             Set(("Money", money));
             Run("wait 1");
             Assert.Equal(shown, Screen("MoneyMenu.moneyText"));
             Assert.Equal(shown, Screen("MoneyMenu.moneyText1"));
         }
+    }
+
+    [Fact]
+    public void HappinessShowsAtMostHundredAndAfterAPubWorkTakesFromThat()
+    {
+        Set(("Happy", 95));
+        Run("HappyMenu.pab; EatMenu.pab; SleepMenu.pab");
+        Assert.Equal("100", Screen("HappyMenu.happyText"));
+        Run("MoneyMenu.but; EatMenu.but; SleepMenu.but; HappyMenu.but");
+        Assert.InRange(int.Parse(Screen("HappyMenu.happyText")), 96, 98);
     }
 
     [Fact]

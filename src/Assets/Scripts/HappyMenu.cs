@@ -92,13 +92,12 @@ public class HappyMenu : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
+		Happy = PlayerPrefs.GetInt ("Happy");
 		
 		if (Happy > 100) {
 			Happy = 100;
 		}
 
 		happyText.text = (Happy).ToString ();
-
-		Happy = PlayerPrefs.GetInt ("Happy");
 	}
 }

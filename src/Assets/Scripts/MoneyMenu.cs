@@ -228,16 +228,16 @@ public class MoneyMenu : MonoBehaviour {
     void Update()
     {
 
-        if (Money > 100000)
+        Money = PlayerPrefs.GetInt("Money");
+        if (Money >= 100000)
         {
             m2 = Money / 1000;
-            if (m2 > 1000)
+            if (m2 >= 1000)
             {
                 m2 = m2 / 1000;
             }
         }
         
-        Money = PlayerPrefs.GetInt("Money");
         moner = PlayerPrefs.GetInt("Moner");
         if (Money < 100000)
         {
