@@ -8,6 +8,8 @@ public class Scene
 {
     const BindingFlags AnyInstance = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
     static readonly Type[] ScreenTypes = { typeof(Text), typeof(Button), typeof(GameObject) };
+    // The scene's part: the Button that each of these presses goes through; Unity ignores a tap on one that is off.
+    static readonly Dictionary<string, string> ButtonOf = ButtonsOfPresses();
 
     readonly TextWriter output;
     readonly Dictionary<string, string> shown = new();
@@ -43,8 +45,14 @@ public class Scene
         }
         else
         {
-            foreach (var call in line.Split(';', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries))
-                Press(call);
+            var calls = line.Split(';', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
+            var off = calls.Select(call => ButtonOf.GetValueOrDefault(call.Split(' ')[0]))
+                .FirstOrDefault(name => name != null && !screen.OfType<Button>().First(button => button.name == name).interactable);
+            if (off != null)
+                output.WriteLine(off + " is off");
+            else
+                foreach (var call in calls)
+                    Press(call);
         }
         for (var i = 0; i < frames; i++)
             Frame();
@@ -109,6 +117,23 @@ public class Scene
             Build();
             Frame();
         }
+    }
+
+    static Dictionary<string, string> ButtonsOfPresses()
+    {
+        var buttons = new Dictionary<string, string>();
+        foreach (var (types, methods) in new[] { ("EatMenu MoneyMenu Stat", "Dosh Pel Kafe"), ("MoneyMenu EatMenu SleepMenu HappyMenu", "list off web bir"), ("HappyMenu EatMenu SleepMenu", "game rpg pab") })
+            foreach (var type in types.Split(' '))
+                foreach (var method in methods.Split(' '))
+                    buttons[type + "." + method] = "Butt." + method.ToLower();
+        foreach (var (type, button, count) in new[] { ("HomeScript", "h", 6), ("MobScript", "m", 7), ("PCScript", "m", 6), ("InternetScript", "i", 4), ("ProcheeScript", "p", 5) })
+            for (var n = 1; n <= count; n++)
+                buttons[$"{type}.buy{n}"] = $"{type}.{button}{n}{n}";
+        buttons["SkillsScript.buy1"] = "SkillsScript.buysk";
+        buttons["TimeMoneyOch.mon"] = buttons["TimeMoneyOch.mon1"] = "TimeMoneyOch.m";
+        buttons["TimeMoneyOch.och"] = buttons["TimeMoneyOch.och1"] = "TimeMoneyOch.o";
+        buttons["Live.EzLive"] = "Live.cl";
+        return buttons;
     }
 
     static void Message(MonoBehaviour component, string name)

@@ -59,6 +59,7 @@ public class LifeTests : GameTest
     [Fact]
     public void EachWorkPaysInItsRangeAndTwiceWithItsSkill()
     {
+        Set(("Level", 30), ("PC1", 1));
         var works = new[] { ("but", "Skill1", 45, 74), ("list", "Skill2", 120, 199), ("off", "Skill3", 350, 499), ("web", "Skill4", 1000, 1499), ("bir", "Skill5", 2000, 2999) };
         foreach (var (work, skill, min, max) in works)
         {
@@ -75,6 +76,7 @@ public class LifeTests : GameTest
     {
         foreach (var item in new[] { "Mb5", "Mb6", "Mb7", "PC4", "PC5", "PC6" })
             PlayerPrefs.SetInt(item, 1);
+        Set(("Level", 30));
         foreach (var factor in new[] { 1, 2 })
         {
             Assert.InRange(Earned("MoneyMenu.list"), factor * 120 + 120, factor * 199 + 120);
@@ -89,6 +91,7 @@ public class LifeTests : GameTest
     [Fact]
     public void EachWorkDrainsFoodSleepAndHappinessInTheirRangesDownToZero()
     {
+        Set(("Level", 30), ("PC1", 1));
         var works = new[] { ("list", 9, 13, 7, 13, 8, 12), ("off", 18, 27, 20, 28, 18, 24), ("web", 29, 35, 25, 35, 27, 33), ("bir", 39, 44, 33, 42, 36, 43) };
         foreach (var (work, eatMin, eatMax, sleepMin, sleepMax, happyMin, happyMax) in works)
         {
@@ -112,6 +115,7 @@ public class LifeTests : GameTest
         Assert.False(Interactable("Butt.list"));
         Assert.False(Interactable("Butt.game"));
         Assert.True(Active("Click.list"));
+        Assert.Equal(0, Earned("MoneyMenu.list"));
         Set(("Level", 5));
         Assert.True(Interactable("Butt.list"));
         Assert.True(Interactable("Butt.game"));
@@ -175,9 +179,11 @@ public class LifeTests : GameTest
         Assert.False(Interactable("Butt.pel"));
         Set(("Money", 21));
         Assert.False(Interactable("Butt.dosh"));
-        Run("EatMenu.Dosh; MoneyMenu.Dosh");
+        Run("EatMenu.Dosh; MoneyMenu.Dosh; Stat.Dosh");
+        Assert.Contains("Butt.dosh is off", output.ToString());
         Assert.Equal(21, Pref("Money"));
         Assert.Equal(50, Pref("Eat"));
+        Assert.Equal(0, Pref("MoneySell"));
 
         Set(("Money", 1200), ("Eat", 90));
         Assert.True(Interactable("Butt.kafe"));
@@ -185,7 +191,7 @@ public class LifeTests : GameTest
         Assert.Equal(100, Pref("Eat"));
         Assert.Equal(700, Pref("Money"));
 
-        Set(("Money", 2000));
+        Set(("Money", 2000), ("Level", 3));
         Run("MobScript.buy1");
         Run("Stat.Dosh");
         Assert.Equal(1222, Pref("MoneySell"));
@@ -215,6 +221,7 @@ public class LifeTests : GameTest
     [Fact]
     public void EachFunRaisesHappinessAndCostsFoodAndSleepInTheirRanges()
     {
+        Set(("Level", 5), ("Dota", 1));
         var funs = new[] { ("tel", 3, 7, 2, 4, 2, 5), ("game", 7, 19, 6, 17, 5, 13), ("rpg", 30, 44, 22, 34, 20, 33), ("pab", 50, 67, 35, 44, 30, 45) };
         foreach (var (fun, happyMin, happyMax, eatMin, eatMax, sleepMin, sleepMax) in funs)
         {
@@ -231,6 +238,9 @@ public class LifeTests : GameTest
     public void RpgUnlocksWithDota()
     {
         Assert.False(Interactable("Butt.rpg"));
+        Run("ProcheeScript.buy3");
+        Assert.Contains("ProcheeScript.p33 is off", output.ToString());
+        Set(("Steam", 1));
         Run("ProcheeScript.buy3");
         Assert.True(Interactable("Butt.rpg"));
     }
@@ -254,6 +264,8 @@ public class LifeTests : GameTest
         Assert.Equal("Ваши жизни: 0", Screen("Live.Jizni"));
         Assert.Equal("У вас нет жизней", Screen("Live.clt"));
         Assert.False(Interactable("Live.cl"));
+        Run("Live.EzLive");
+        Assert.Equal(0, Pref("Live"));
     }
 
     [Fact]

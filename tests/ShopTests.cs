@@ -3,15 +3,17 @@ using UnityEngine;
 // Homes, phones, PCs, internet, other goods, skills and businesses.
 public class ShopTests : GameTest
 {
-    // Locked below the price or the level; bought at both, for all the money, and locked again.
+    // Locked below the price or the level, where a press does nothing; bought at both, for all the money, and locked again.
     void AssertSoldAt(string button, string buy, string key, int price, int level)
     {
         Set(("Money", price - 1), ("Level", level));
         Assert.False(Interactable(button));
-        Run(buy);
-        Assert.Equal(0, Pref(key));
         Set(("Money", price), ("Level", level - 1));
         Assert.False(Interactable(button));
+        Run(buy);
+        Assert.Contains(button + " is off", output.ToString());
+        Assert.Equal(0, Pref(key));
+        Assert.Equal(price, Pref("Money"));
         Set(("Level", level));
         Assert.True(Interactable(button));
         Run(buy);
