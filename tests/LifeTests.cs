@@ -36,7 +36,7 @@ public class LifeTests : GameTest
     [Fact]
     public void HappinessShowsAtMostHundredAndAfterAPubWorkTakesFromThat()
     {
-        Set(("Happy", 95));
+        Set(("Happy", 95), ("Dota", 1));
         Run("HappyMenu.pab; EatMenu.pab; SleepMenu.pab");
         Assert.Equal("100", Screen("HappyMenu.happyText"));
         Run("MoneyMenu.but; EatMenu.but; SleepMenu.but; HappyMenu.but");
@@ -51,9 +51,12 @@ public class LifeTests : GameTest
         Assert.Equal((Pref("Money") - 1000).ToString(), Screen("Click.moneyBuy"));
         Assert.Equal(Pref("Money").ToString(), Screen("MoneyMenu.moneyText"));
         Assert.InRange(Pref("Eat"), 44, 46);
-        Assert.Equal(49, Pref("Sleep"));
+        Assert.InRange(Pref("Sleep"), 48, 49);
         Assert.InRange(Pref("Happy"), 46, 48);
         Assert.Equal(1, Pref("mamka"));
+        Run("key escape");
+        Run("MoneyMenu.but");
+        Assert.Equal(2, Pref("mamka"));
     }
 
     [Fact]
@@ -169,6 +172,10 @@ public class LifeTests : GameTest
         Assert.Equal(890, Pref("Money"));
         Assert.InRange(Pref("Eat"), 75, 94);
         Assert.Equal("110", Screen("Click.moneySell"));
+        Run("EatMenu.Dosh; MoneyMenu.Dosh; Stat.Dosh");
+        Run("key escape");
+        Run("EatMenu.Dosh; MoneyMenu.Dosh; Stat.Dosh");
+        Assert.Equal(2, Pref("dosh"));
     }
 
     [Fact]
@@ -204,6 +211,9 @@ public class LifeTests : GameTest
         Assert.InRange(Pref("Sleep"), 90, 100);
         Assert.InRange(Pref("Eat"), 6, 22);
         Assert.Equal(8, Pref("Slep"));
+        Run("key escape");
+        Run("SleepMenu.sleep4h; EatMenu.sleep4h");
+        Assert.Equal(12, Pref("Slep"));
     }
 
     [Fact]
@@ -221,7 +231,7 @@ public class LifeTests : GameTest
     [Fact]
     public void EachFunRaisesHappinessAndCostsFoodAndSleepInTheirRanges()
     {
-        Set(("Level", 5), ("Dota", 1));
+        Set(("Level", 5), ("Mb1", 1), ("Dota", 1));
         var funs = new[] { ("tel", 3, 7, 2, 4, 2, 5), ("game", 7, 19, 6, 17, 5, 13), ("rpg", 30, 44, 22, 34, 20, 33), ("pab", 50, 67, 35, 44, 30, 45) };
         foreach (var (fun, happyMin, happyMax, eatMin, eatMax, sleepMin, sleepMax) in funs)
         {
@@ -235,13 +245,19 @@ public class LifeTests : GameTest
     }
 
     [Fact]
-    public void RpgUnlocksWithDota()
+    public void RpgUnlocksWithAPhoneAndThePubWithDota()
     {
         Assert.False(Interactable("Butt.rpg"));
+        Assert.False(Interactable("Butt.pab"));
+        Set(("Mb7", 1));
+        Assert.True(Interactable("Butt.rpg"));
+        Run("HappyMenu.pab; EatMenu.pab; SleepMenu.pab");
+        Assert.Contains("Butt.pab is off", output.ToString());
         Run("ProcheeScript.buy3");
         Assert.Contains("ProcheeScript.p33 is off", output.ToString());
         Set(("Steam", 1));
         Run("ProcheeScript.buy3");
+        Assert.True(Interactable("Butt.pab"));
         Assert.True(Interactable("Butt.rpg"));
     }
 

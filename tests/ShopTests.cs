@@ -112,6 +112,7 @@ public class ShopTests : GameTest
         Assert.Equal("0", Screen("SkillsScript.ochki1"));
         Assert.Equal("Скрытность (1 LVL)", Screen("SkillsScript.s1"));
 
+        Run("SkillsScript.NoOch1");
         Run("SkillsScript.bb1");
         Assert.Equal("2 и 3 LVL доступны на данный момент в PRO версии", Screen("SkillsScript.och"));
         Assert.False(Interactable("SkillsScript.buysk"));
@@ -128,9 +129,12 @@ public class ShopTests : GameTest
     [Fact]
     public void ServerIsBoughtAndPaysEachTimeItsTimerRunsOut()
     {
-        Set(("Money", 5000));
+        Set(("Money", 4999));
         Run("BizScript.bb2");
+        Run("BizScript.buy1");
         Assert.Equal("Нужно 5000р, чтобы купить 1 LVL бизнеса", Screen("BizScript.och"));
+        Assert.Equal(0, Pref("Rab2"));
+        Set(("Money", 5000));
         Run("BizScript.buy1");
         Assert.Equal("Сервер (1 lvl)", Screen("BizScript.b2"));
         Assert.Equal(5000, Pref("MoneySell"));
@@ -150,6 +154,7 @@ public class ShopTests : GameTest
         Run("BizScript.bb1");
         Assert.Equal("Нужен любой мобильный телефон и интернет, чтобы купить 1 LVL бизнеса", Screen("BizScript.och"));
         Run("BizScript.buy1");
+        Assert.Equal("Не хватает нужных предметов", Screen("BizScript.och"));
         Assert.Equal(0, Pref("Rab1"));
         Set(("Mb2", 1), ("In2", 1));
         Run("BizScript.buy1");
@@ -160,5 +165,20 @@ public class ShopTests : GameTest
         Assert.Equal("Нужна PRO версия, чтобы открыть 2 и 3 lvl", Screen("BizScript.och"));
         Run("BizScript.buy1");
         Assert.Equal(1, Pref("Rab2"));
+    }
+
+    [Fact]
+    public void BusinessesAtLevelThreeWithPROAreNotBoughtAgain()
+    {
+        for (var n = 1; n <= 5; n++)
+            Set(($"Rab{n}", 3), ($"Rab{n}{n}", 1));
+        Set(("Money", 10000000), ("Mb1", 1), ("In1", 1));
+        for (var n = 1; n <= 5; n++)
+        {
+            Run($"BizScript.bb{n}");
+            Run("BizScript.buy1");
+            Assert.Equal(3, Pref($"Rab{n}"));
+        }
+        Assert.Equal(0, Pref("MoneySell"));
     }
 }

@@ -84,7 +84,7 @@ public class SkillsScript : MonoBehaviour
     //Покупка скиллов
     public void bb1()
     {
-        if (PlayerPrefs.GetInt("Skill1") == 1 && o1==1)
+        if (PlayerPrefs.GetInt("Skill1") == 1)
         {
             buysk.interactable = false;
             och.text = "2 и 3 LVL доступны на данный момент в PRO версии";
@@ -99,7 +99,7 @@ public class SkillsScript : MonoBehaviour
     }
     public void bb2()
     {
-        if (PlayerPrefs.GetInt("Skill2") == 1 && o1 == 2)
+        if (PlayerPrefs.GetInt("Skill2") == 1)
         {
             buysk.interactable = false;
             och.text = "2 и 3 LVL доступны на данный момент в PRO версии";
@@ -114,7 +114,7 @@ public class SkillsScript : MonoBehaviour
     }
     public void bb3()
     {
-        if (PlayerPrefs.GetInt("Skill3") == 1 && o1 == 3)
+        if (PlayerPrefs.GetInt("Skill3") == 1)
         {
             buysk.interactable = false;
             och.text = "2 и 3 LVL доступны на данный момент в PRO версии";
@@ -129,7 +129,7 @@ public class SkillsScript : MonoBehaviour
     }
     public void bb4()
     {
-        if (PlayerPrefs.GetInt("Skill4") == 1 && o1 == 4)
+        if (PlayerPrefs.GetInt("Skill4") == 1)
         {
             buysk.interactable = false;
             och.text = "2 и 3 LVL доступны на данный момент в PRO версии";
@@ -144,7 +144,7 @@ public class SkillsScript : MonoBehaviour
     }
     public void bb5()
     {
-        if (PlayerPrefs.GetInt("Skill5") == 1 && o1 == 5)
+        if (PlayerPrefs.GetInt("Skill5") == 1)
         {
             buysk.interactable = false;
             och.text = "2 и 3 LVL доступны на данный момент в PRO версии";
@@ -159,7 +159,7 @@ public class SkillsScript : MonoBehaviour
     }
     public void bb6()
     {
-        if (PlayerPrefs.GetInt("Skill6") == 1 && o1 == 6)
+        if (PlayerPrefs.GetInt("Skill6") == 1)
         {
             buysk.interactable = false;
             och.text = "2 и 3 LVL доступны на данный момент в PRO версии";

@@ -8,7 +8,7 @@ public class SleepMenu : MonoBehaviour
     //Сон
     void Start()
     {
-
+        slep = PlayerPrefs.GetInt("Slep");
     }
     public void sleep4h()
     {
@@ -70,7 +70,7 @@ public class SleepMenu : MonoBehaviour
     }
     public void but()
     {
-        Sleep = Sleep - Random.Range(1, 2);
+        Sleep = Sleep - Random.Range(1, 3);
         if (Sleep < 0)
         {
             Sleep = 0;

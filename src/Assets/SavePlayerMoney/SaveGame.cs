@@ -35,7 +35,10 @@ public class SaveGame : MonoBehaviour
             FileStream file = File.Open(Application.persistentDataPath + "/PlayersStatsMoney.bg", FileMode.Open);
             BinaryReader reader = new BinaryReader(file);
             PlayerData data = new PlayerData();
-            data.mon = reader.ReadInt32();
+            using (reader)
+            {
+                data.mon = reader.ReadInt32();
+            }
             reader.Close();
             PlayerPrefs.SetInt("Money", data.mon);
             b = data.mon;

@@ -226,47 +226,47 @@ public class BizScript : MonoBehaviour
             PlayerPrefs.SetInt("Rab1", 3);
             och1.SetActive(false);
         }
-        else if (o1 == 1 && PlayerPrefs.GetInt("Mb1") == 1 && PlayerPrefs.GetInt("In1") == 1 && PlayerPrefs.GetInt("Rab11") == 1)
+        else if (o1 == 1 && PlayerPrefs.GetInt("Mb1") == 1 && PlayerPrefs.GetInt("In1") == 1 && PlayerPrefs.GetInt("Rab11") == 1 && PlayerPrefs.GetInt("Rab1") == 1)
         {
             PlayerPrefs.SetInt("Rab1", 2);
             och1.SetActive(false);
         }
-        else if (o1 == 1 && PlayerPrefs.GetInt("Mb1") == 1 && PlayerPrefs.GetInt("In2") == 1 && PlayerPrefs.GetInt("Rab11") == 1)
+        else if (o1 == 1 && PlayerPrefs.GetInt("Mb1") == 1 && PlayerPrefs.GetInt("In2") == 1 && PlayerPrefs.GetInt("Rab11") == 1 && PlayerPrefs.GetInt("Rab1") == 1)
         {
             PlayerPrefs.SetInt("Rab1", 2);
             och1.SetActive(false);
         }
-        else if (o1 == 1 && PlayerPrefs.GetInt("Mb1") == 1 && PlayerPrefs.GetInt("In3") == 1 && PlayerPrefs.GetInt("Rab11") == 1)
+        else if (o1 == 1 && PlayerPrefs.GetInt("Mb1") == 1 && PlayerPrefs.GetInt("In3") == 1 && PlayerPrefs.GetInt("Rab11") == 1 && PlayerPrefs.GetInt("Rab1") == 1)
         {
             PlayerPrefs.SetInt("Rab1", 2);
             och1.SetActive(false);
         }
-        else if (o1 == 1 && PlayerPrefs.GetInt("Mb2") == 1 && PlayerPrefs.GetInt("In1") == 1 && PlayerPrefs.GetInt("Rab11") == 1)
+        else if (o1 == 1 && PlayerPrefs.GetInt("Mb2") == 1 && PlayerPrefs.GetInt("In1") == 1 && PlayerPrefs.GetInt("Rab11") == 1 && PlayerPrefs.GetInt("Rab1") == 1)
         {
             PlayerPrefs.SetInt("Rab1", 2);
             och1.SetActive(false);
         }
-        else if (o1 == 1 && PlayerPrefs.GetInt("Mb2") == 1 && PlayerPrefs.GetInt("In2") == 1 && PlayerPrefs.GetInt("Rab11") == 1)
+        else if (o1 == 1 && PlayerPrefs.GetInt("Mb2") == 1 && PlayerPrefs.GetInt("In2") == 1 && PlayerPrefs.GetInt("Rab11") == 1 && PlayerPrefs.GetInt("Rab1") == 1)
         {
             PlayerPrefs.SetInt("Rab1", 2);
             och1.SetActive(false);
         }
-        else if (o1 == 1 && PlayerPrefs.GetInt("Mb2") == 1 && PlayerPrefs.GetInt("In3") == 1 && PlayerPrefs.GetInt("Rab11") == 1)
+        else if (o1 == 1 && PlayerPrefs.GetInt("Mb2") == 1 && PlayerPrefs.GetInt("In3") == 1 && PlayerPrefs.GetInt("Rab11") == 1 && PlayerPrefs.GetInt("Rab1") == 1)
         {
             PlayerPrefs.SetInt("Rab1", 2);
             och1.SetActive(false);
         }
-        else if (o1 == 1 && PlayerPrefs.GetInt("Mb3") == 1 && PlayerPrefs.GetInt("In1") == 1 && PlayerPrefs.GetInt("Rab11") == 1)
+        else if (o1 == 1 && PlayerPrefs.GetInt("Mb3") == 1 && PlayerPrefs.GetInt("In1") == 1 && PlayerPrefs.GetInt("Rab11") == 1 && PlayerPrefs.GetInt("Rab1") == 1)
         {
             PlayerPrefs.SetInt("Rab1", 2);
             och1.SetActive(false);
         }
-        else if (o1 == 1 && PlayerPrefs.GetInt("Mb3") == 1 && PlayerPrefs.GetInt("In2") == 1 && PlayerPrefs.GetInt("Rab11") == 1)
+        else if (o1 == 1 && PlayerPrefs.GetInt("Mb3") == 1 && PlayerPrefs.GetInt("In2") == 1 && PlayerPrefs.GetInt("Rab11") == 1 && PlayerPrefs.GetInt("Rab1") == 1)
         {
             PlayerPrefs.SetInt("Rab1", 2);
             och1.SetActive(false);
         }
-        else if (o1 == 1 && PlayerPrefs.GetInt("Mb3") == 1 && PlayerPrefs.GetInt("In3") == 1 && PlayerPrefs.GetInt("Rab11") == 1)
+        else if (o1 == 1 && PlayerPrefs.GetInt("Mb3") == 1 && PlayerPrefs.GetInt("In3") == 1 && PlayerPrefs.GetInt("Rab11") == 1 && PlayerPrefs.GetInt("Rab1") == 1)
         {
             PlayerPrefs.SetInt("Rab1", 2);
             och1.SetActive(false);
@@ -316,7 +316,7 @@ public class BizScript : MonoBehaviour
             PlayerPrefs.SetInt("Rab1", 1);
             och1.SetActive(false);
         }
-        else
+        else if (o1 == 1 && PlayerPrefs.GetInt("Rab1") == 0)
         {
                 och.text = "Не хватает нужных предметов";
             }
@@ -329,7 +329,7 @@ public class BizScript : MonoBehaviour
             PlayerPrefs.SetInt("Rab2", 3);
             och1.SetActive(false);
         }
-        else if (money >= 12500 && o1 == 2 && PlayerPrefs.GetInt("Rab22") == 1)
+        else if (money >= 12500 && o1 == 2 && PlayerPrefs.GetInt("Rab22") == 1 && PlayerPrefs.GetInt("Rab2") == 1)
         {
             money -= 12500;
             mmin += 12500;
@@ -347,7 +347,7 @@ public class BizScript : MonoBehaviour
             PlayerPrefs.SetInt("Rab2", 1);
             och1.SetActive(false);
         }
-        else
+        else if (o1 == 2 && PlayerPrefs.GetInt("Rab2") == 1)
         {
             och.text = "Нужна PRO версия, чтобы открыть 2 и 3 lvl";
         }
@@ -360,7 +360,7 @@ public class BizScript : MonoBehaviour
             PlayerPrefs.SetInt("Rab3", 3);
             och1.SetActive(false);
         }
-        else if(money >= 20000 && o1 == 3 && PlayerPrefs.GetInt("Rab33") == 1)
+        else if(money >= 20000 && o1 == 3 && PlayerPrefs.GetInt("Rab33") == 1 && PlayerPrefs.GetInt("Rab3") == 1)
         {
             money -= 20000;
             mmin += 20000;
@@ -378,7 +378,7 @@ public class BizScript : MonoBehaviour
             PlayerPrefs.SetInt("Rab3", 1);
             och1.SetActive(false);
         }
-        else
+        else if (o1 == 3 && PlayerPrefs.GetInt("Rab3") == 1)
         {
             och.text = "Нужна PRO версия, чтобы открыть 2 и 3 lvl";
         }
@@ -391,7 +391,7 @@ public class BizScript : MonoBehaviour
             PlayerPrefs.SetInt("Rab4", 3);
             och1.SetActive(false);
         }
-        else if (money >= 750000 && o1 == 4 && PlayerPrefs.GetInt("Rab44") == 1)
+        else if (money >= 750000 && o1 == 4 && PlayerPrefs.GetInt("Rab44") == 1 && PlayerPrefs.GetInt("Rab4") == 1)
         {
             money -= 750000;
             mmin += 750000;
@@ -409,7 +409,7 @@ public class BizScript : MonoBehaviour
             PlayerPrefs.SetInt("Rab4", 1);
             och1.SetActive(false);
         }
-        else
+        else if (o1 == 4 && PlayerPrefs.GetInt("Rab4") == 1)
         {
             och.text = "Нужна PRO версия, чтобы открыть 2 и 3 lvl";
         }
@@ -422,7 +422,7 @@ public class BizScript : MonoBehaviour
             PlayerPrefs.SetInt("Rab5", 3);
             och1.SetActive(false);
         }
-        else if (money >= 2500000 && o1 == 5 && PlayerPrefs.GetInt("Rab55") == 1)
+        else if (money >= 2500000 && o1 == 5 && PlayerPrefs.GetInt("Rab55") == 1 && PlayerPrefs.GetInt("Rab5") == 1)
         {
             money -= 2500000;
             mmin += 2500000;
@@ -440,7 +440,7 @@ public class BizScript : MonoBehaviour
             PlayerPrefs.SetInt("Rab5", 1);
             och1.SetActive(false);
         }
-        else
+        else if (o1 == 5 && PlayerPrefs.GetInt("Rab5") == 1)
         {
             och.text = "Нужна PRO версия, чтобы открыть 2 и 3 lvl";
         }

@@ -33,7 +33,7 @@ public class Butt : MonoBehaviour {
 			rpg.interactable = true;
 		} else if (PlayerPrefs.GetInt ("Mb6") >= 1) {
 			rpg.interactable = true;
-		} else if (PlayerPrefs.GetInt ("Mb7 ") >= 1) {
+		} else if (PlayerPrefs.GetInt ("Mb7") >= 1) {
 			rpg.interactable = true;
 		} else {
 			rpg.interactable = false;
@@ -88,9 +88,9 @@ public class Butt : MonoBehaviour {
 			game.interactable = false;
 		}
 		if(PlayerPrefs.GetInt("Dota") >= 1) { 
-			rpg.interactable = true; 
+			pab.interactable = true; 
 		} else {
-			rpg.interactable = false;
+			pab.interactable = false;
 		}
 
 		if (PlayerPrefs.GetInt ("Level") >= 20 && PlayerPrefs.GetInt("PC1") >= 1){

@@ -9,7 +9,7 @@ public class HappyMenu : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-
+		mmr = PlayerPrefs.GetInt ("mmr");
 	}
 
 	public void tel () {

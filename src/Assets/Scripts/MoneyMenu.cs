@@ -31,6 +31,8 @@ public class MoneyMenu : MonoBehaviour {
                 moner = PlayerPrefs.GetInt("Moner");
                 
             }
+            dos = PlayerPrefs.GetInt("dosh");
+            mamka = PlayerPrefs.GetInt("mamka");
 
             
 
@@ -42,10 +44,10 @@ public class MoneyMenu : MonoBehaviour {
         if (Money >= 22)
         {
             Money = Money - 22;
+			dos = dos + 1;
+			PlayerPrefs.SetInt ("dosh", dos);
         }
         PlayerPrefs.SetInt("Money", Money);
-		dos = dos + 1;
-		PlayerPrefs.SetInt ("dosh", dos);
     }
     public void Pel()
     {
