@@ -39,7 +39,6 @@ public class SaveGame : MonoBehaviour
             {
                 data.mon = reader.ReadInt32();
             }
-            reader.Close();
             PlayerPrefs.SetInt("Money", data.mon);
             b = data.mon;
         }
