@@ -35,9 +35,13 @@ public class SaveGame : MonoBehaviour
             FileStream file = File.Open(Application.persistentDataPath + "/PlayersStatsMoney.bg", FileMode.Open);
             BinaryReader reader = new BinaryReader(file);
             PlayerData data = new PlayerData();
-            using (reader)
+            try
             {
                 data.mon = reader.ReadInt32();
+            }
+            finally
+            {
+                reader.Close();
             }
             PlayerPrefs.SetInt("Money", data.mon);
             b = data.mon;
