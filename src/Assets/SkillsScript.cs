@@ -4,7 +4,7 @@ using GoogleMobileAds.Api;
 
 public class SkillsScript : MonoBehaviour
 {
-    private const string clic = "YOUR_AD_UNIT_ID";
+    private const string adUnitId = "YOUR_AD_UNIT_ID";
     public Text nameShop;
     public Text infskill1, infskill2, infskill3;
     public Text s1, s2, s3, s4, s5, s6;
@@ -187,7 +187,7 @@ public class SkillsScript : MonoBehaviour
             PlayerPrefs.SetInt("Skill1", 1);
             s1.text = "Скрытность (1 LVL)";
             och1.SetActive(false);
-            ad = new InterstitialAd(clic);
+            ad = new InterstitialAd(adUnitId);
             AdRequest request = new AdRequest.Builder().Build();
             ad.LoadAd(request);
             ad.OnAdLoaded += OnAdLoaded;
@@ -204,7 +204,7 @@ public class SkillsScript : MonoBehaviour
             PlayerPrefs.SetInt("Ochki", ochki);
             PlayerPrefs.SetInt("Skill2", 1);
             och1.SetActive(false);
-            ad = new InterstitialAd(clic);
+            ad = new InterstitialAd(adUnitId);
             AdRequest request = new AdRequest.Builder().Build();
             ad.LoadAd(request);
             ad.OnAdLoaded += OnAdLoaded;
@@ -221,7 +221,7 @@ public class SkillsScript : MonoBehaviour
             PlayerPrefs.SetInt("Ochki", ochki);
             PlayerPrefs.SetInt("Skill3", 1);
             och1.SetActive(false);
-            ad = new InterstitialAd(clic);
+            ad = new InterstitialAd(adUnitId);
             AdRequest request = new AdRequest.Builder().Build();
             ad.LoadAd(request);
             ad.OnAdLoaded += OnAdLoaded;
@@ -238,7 +238,7 @@ public class SkillsScript : MonoBehaviour
             PlayerPrefs.SetInt("Ochki", ochki);
             PlayerPrefs.SetInt("Skill4", 1);
             och1.SetActive(false);
-            ad = new InterstitialAd(clic);
+            ad = new InterstitialAd(adUnitId);
             AdRequest request = new AdRequest.Builder().Build();
             ad.LoadAd(request);
             ad.OnAdLoaded += OnAdLoaded;
@@ -255,7 +255,7 @@ public class SkillsScript : MonoBehaviour
             PlayerPrefs.SetInt("Ochki", ochki);
             PlayerPrefs.SetInt("Skill5", 1);
             och1.SetActive(false);
-            ad = new InterstitialAd(clic);
+            ad = new InterstitialAd(adUnitId);
             AdRequest request = new AdRequest.Builder().Build();
             ad.LoadAd(request);
             ad.OnAdLoaded += OnAdLoaded;
@@ -272,7 +272,7 @@ public class SkillsScript : MonoBehaviour
             PlayerPrefs.SetInt("Ochki", ochki);
             PlayerPrefs.SetInt("Skill6", 1);
             och1.SetActive(false);
-            ad = new InterstitialAd(clic);
+            ad = new InterstitialAd(adUnitId);
             AdRequest request = new AdRequest.Builder().Build();
             ad.LoadAd(request);
             ad.OnAdLoaded += OnAdLoaded;
@@ -282,7 +282,7 @@ public class SkillsScript : MonoBehaviour
 
     public void kkk()
     {
-        ad = new InterstitialAd(clic);
+        ad = new InterstitialAd(adUnitId);
         AdRequest request = new AdRequest.Builder().Build();
         ad.LoadAd(request);
         ad.OnAdLoaded += OnAdLoaded;

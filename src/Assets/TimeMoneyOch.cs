@@ -4,8 +4,8 @@ using GoogleMobileAds.Api;
 
 public class TimeMoneyOch : MonoBehaviour
 {
-    private const string clic = "YOUR_MONEY_AD_UNIT_ID";
-    private const string clic1 = "YOUR_POINTS_AD_UNIT_ID";
+    private const string moneyAdUnitId = "YOUR_MONEY_AD_UNIT_ID";
+    private const string pointsAdUnitId = "YOUR_POINTS_AD_UNIT_ID";
     public GameObject Mon, Och;
     public Button m, o;
     public Text mm, ss;
@@ -21,7 +21,7 @@ public class TimeMoneyOch : MonoBehaviour
     public void mon()
     {
         Mon.SetActive(true);
-        ad = new InterstitialAd(clic);
+        ad = new InterstitialAd(moneyAdUnitId);
         AdRequest request = new AdRequest.Builder().Build();
         ad.LoadAd(request);
         ad.OnAdLoaded += OnAdLoaded;
@@ -45,7 +45,7 @@ public class TimeMoneyOch : MonoBehaviour
     public void och()
     {
         Och.SetActive(true);
-        ad1 = new InterstitialAd(clic1);
+        ad1 = new InterstitialAd(pointsAdUnitId);
         AdRequest request = new AdRequest.Builder().Build();
         ad1.LoadAd(request);
         ad1.OnAdLoaded += OnAd1Loaded;

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using GoogleMobileAds.Api;
 
 public class HomeScript : MonoBehaviour {
-	private const string clic = "ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX";
+	private const string adUnitId = "ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX";
 	private InterstitialAd ad; 
 
 	public Text nameShop;
@@ -82,7 +82,7 @@ public class HomeScript : MonoBehaviour {
 	public void buy1 () {
 		if (MoneyMob >= 0) {
 			MoneyMob = MoneyMob;
-			ad = new InterstitialAd(clic);
+			ad = new InterstitialAd(adUnitId);
 			AdRequest request = new AdRequest.Builder()
 				.Build();
 			
@@ -97,7 +97,7 @@ public class HomeScript : MonoBehaviour {
 	public void buy2 () {
 		if (MoneyMob >= 10000) {
 			MoneyMob -= 10000;
-			ad = new InterstitialAd(clic);
+			ad = new InterstitialAd(adUnitId);
 			AdRequest request = new AdRequest.Builder()
 				.Build();
 			
@@ -112,7 +112,7 @@ public class HomeScript : MonoBehaviour {
 	public void buy3 () {
 		if (MoneyMob >= 1200000) {
 			MoneyMob -= 1200000;
-			ad = new InterstitialAd(clic);
+			ad = new InterstitialAd(adUnitId);
 			AdRequest request = new AdRequest.Builder()
 				.Build();
 			
@@ -127,7 +127,7 @@ public class HomeScript : MonoBehaviour {
 	public void buy4 () {
 		if (MoneyMob >= 2500000) {
 			MoneyMob -= 2500000;
-			ad = new InterstitialAd(clic);
+			ad = new InterstitialAd(adUnitId);
 			AdRequest request = new AdRequest.Builder()
 				.Build();
 			
@@ -142,7 +142,7 @@ public class HomeScript : MonoBehaviour {
 	public void buy5 () {
 		if (MoneyMob >= 125000000) {
 			MoneyMob -= 125000000;
-			ad = new InterstitialAd(clic);
+			ad = new InterstitialAd(adUnitId);
 			AdRequest request = new AdRequest.Builder()
 				.Build();
 			
@@ -157,7 +157,7 @@ public class HomeScript : MonoBehaviour {
 	public void buy6 () {
 		if (MoneyMob >= 900000000) {
 			MoneyMob -= 900000000;
-			ad = new InterstitialAd(clic);
+			ad = new InterstitialAd(adUnitId);
 			AdRequest request = new AdRequest.Builder()
 				.Build();
 			

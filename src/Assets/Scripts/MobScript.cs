@@ -5,7 +5,7 @@ using UnityEngine.UI;
 
 public class MobScript : MonoBehaviour
 {
-    const string clic = "YOUR_AD_UNIT_ID";
+    const string adUnitId = "YOUR_AD_UNIT_ID";
 
     public Text nameShop;
     public Text m1;
@@ -133,7 +133,7 @@ public class MobScript : MonoBehaviour
 		{
             MoneyMob = MoneyMob - 1200;
             mmin = mmin + 1200;
-            ad = new InterstitialAd(clic);
+            ad = new InterstitialAd(adUnitId);
             AdRequest request = new AdRequest.Builder().Build();
             ad.LoadAd(request);
             ad.OnAdLoaded += OnAdLoaded;
@@ -148,7 +148,7 @@ public class MobScript : MonoBehaviour
 		{
             MoneyMob = MoneyMob - 5000;
             mmin = mmin + 5000;
-            ad = new InterstitialAd(clic);
+            ad = new InterstitialAd(adUnitId);
             AdRequest request = new AdRequest.Builder().Build();
             ad.LoadAd(request);
             ad.OnAdLoaded += OnAdLoaded;
@@ -163,7 +163,7 @@ public class MobScript : MonoBehaviour
 		{
             MoneyMob = MoneyMob - 9900;
             mmin = mmin + 9900;
-            ad = new InterstitialAd(clic);
+            ad = new InterstitialAd(adUnitId);
             AdRequest request = new AdRequest.Builder().Build();
             ad.LoadAd(request);
             ad.OnAdLoaded += OnAdLoaded;
@@ -178,7 +178,7 @@ public class MobScript : MonoBehaviour
 		{
             MoneyMob = MoneyMob - 18500;
             mmin = mmin + 18500;
-            ad = new InterstitialAd(clic);
+            ad = new InterstitialAd(adUnitId);
             AdRequest request = new AdRequest.Builder().Build();
             ad.LoadAd(request);
             ad.OnAdLoaded += OnAdLoaded;
@@ -193,7 +193,7 @@ public class MobScript : MonoBehaviour
 		{
             MoneyMob = MoneyMob - 31900;
             mmin = mmin + 31900;
-            ad = new InterstitialAd(clic);
+            ad = new InterstitialAd(adUnitId);
             AdRequest request = new AdRequest.Builder().Build();
             ad.LoadAd(request);
             ad.OnAdLoaded += OnAdLoaded;
@@ -208,7 +208,7 @@ public class MobScript : MonoBehaviour
 		{
             MoneyMob = MoneyMob - 57000;
             mmin = mmin + 57000;
-            ad = new InterstitialAd(clic);
+            ad = new InterstitialAd(adUnitId);
             AdRequest request = new AdRequest.Builder().Build();
             ad.LoadAd(request);
             ad.OnAdLoaded += OnAdLoaded;
@@ -223,7 +223,7 @@ public class MobScript : MonoBehaviour
 		{
             MoneyMob = MoneyMob - 120000;
             mmin = mmin + 120000;
-            ad = new InterstitialAd(clic);
+            ad = new InterstitialAd(adUnitId);
             AdRequest request = new AdRequest.Builder().Build();
             ad.LoadAd(request);
             ad.OnAdLoaded += OnAdLoaded;

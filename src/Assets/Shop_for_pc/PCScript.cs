@@ -5,7 +5,7 @@ using GoogleMobileAds.Api;
 
 public class PCScript : MonoBehaviour {
  	
-	private const string clic = "YOUR_PC_INTERSTITIAL_AD_UNIT_ID";
+	private const string adUnitId = "YOUR_PC_INTERSTITIAL_AD_UNIT_ID";
     public Text nameShop;
 	public Text m1;
     public Text m2;
@@ -122,7 +122,7 @@ public class PCScript : MonoBehaviour {
         {
             MoneyPC = MoneyPC - 12000;
             mmin = mmin + 12000;
-              ad = new InterstitialAd(clic);
+              ad = new InterstitialAd(adUnitId);
               AdRequest request = new AdRequest.Builder().Build();
               ad.LoadAd(request);
               ad.OnAdLoaded += OnAdLoaded;
@@ -137,7 +137,7 @@ public class PCScript : MonoBehaviour {
         {
             MoneyPC = MoneyPC - 68000;
             mmin = mmin + 68000;
-              ad = new InterstitialAd(clic);
+              ad = new InterstitialAd(adUnitId);
               AdRequest request = new AdRequest.Builder().Build();
               ad.LoadAd(request);
               ad.OnAdLoaded += OnAdLoaded;
@@ -152,7 +152,7 @@ public class PCScript : MonoBehaviour {
         {
             MoneyPC = MoneyPC - 124000;
             mmin = mmin + 124000;
-              ad = new InterstitialAd(clic);
+              ad = new InterstitialAd(adUnitId);
               AdRequest request = new AdRequest.Builder().Build();
               ad.LoadAd(request);
               ad.OnAdLoaded += OnAdLoaded;
@@ -167,7 +167,7 @@ public class PCScript : MonoBehaviour {
         {
             MoneyPC = MoneyPC - 279000;
             mmin = mmin + 279000;
-              ad = new InterstitialAd(clic);
+              ad = new InterstitialAd(adUnitId);
               AdRequest request = new AdRequest.Builder().Build();
               ad.LoadAd(request);
               ad.OnAdLoaded += OnAdLoaded;
@@ -182,7 +182,7 @@ public class PCScript : MonoBehaviour {
         {
             MoneyPC = MoneyPC - 680000;
             mmin = mmin + 680000;
-              ad = new InterstitialAd(clic);
+              ad = new InterstitialAd(adUnitId);
               AdRequest request = new AdRequest.Builder().Build();
               ad.LoadAd(request);
               ad.OnAdLoaded += OnAdLoaded;
@@ -197,7 +197,7 @@ public class PCScript : MonoBehaviour {
         {
             MoneyPC = MoneyPC - 990000;
             mmin = mmin + 990000;
-              ad = new InterstitialAd(clic);
+              ad = new InterstitialAd(adUnitId);
               AdRequest request = new AdRequest.Builder().Build();
               ad.LoadAd(request);
               ad.OnAdLoaded += OnAdLoaded;

@@ -2,7 +2,7 @@ using UnityEngine;
 using GoogleMobileAds;
 using GoogleMobileAds.Api;
 public class Play : MonoBehaviour {
-    private const string clic = "YOUR_BANNER_AD_UNIT_ID";
+    private const string adUnitId = "YOUR_BANNER_AD_UNIT_ID";
     // Use this for initialization
     public int qwe;
     private InterstitialAd ad;
@@ -23,7 +23,7 @@ public class Play : MonoBehaviour {
             PlayerPrefs.SetInt("Live", 1);
         }
    
-        BannerView bannerView = new BannerView(clic, AdSize.SmartBanner, AdPosition.Bottom);
+        BannerView bannerView = new BannerView(adUnitId, AdSize.SmartBanner, AdPosition.Bottom);
         AdRequest request = new AdRequest.Builder().Build();
         bannerView.LoadAd(request);
 

@@ -5,7 +5,7 @@ using GoogleMobileAds.Api;
 
 public class ProcheeScript : MonoBehaviour
 {
-	private const string clic = "YOUR_OTHER_INTERSTITIAL_AD_UNIT_ID";
+	private const string adUnitId = "YOUR_OTHER_INTERSTITIAL_AD_UNIT_ID";
     public Text nameShop;
     public Text infHome;
     public Text p1;
@@ -75,7 +75,7 @@ public class ProcheeScript : MonoBehaviour
         {
             MoneyP = MoneyP - 500;
             mmin = mmin + 500;
-              ad = new InterstitialAd(clic);
+              ad = new InterstitialAd(adUnitId);
               AdRequest request = new AdRequest.Builder().Build();
               ad.LoadAd(request);
               ad.OnAdLoaded += OnAdLoaded;
@@ -90,7 +90,7 @@ public class ProcheeScript : MonoBehaviour
         {
             MoneyP = MoneyP - 25000;
             mmin = mmin + 25000;
-              ad = new InterstitialAd(clic);
+              ad = new InterstitialAd(adUnitId);
               AdRequest request = new AdRequest.Builder().Build();
               ad.LoadAd(request);
               ad.OnAdLoaded += OnAdLoaded;
@@ -101,7 +101,7 @@ public class ProcheeScript : MonoBehaviour
     }
     public void buy2()
     {
-      ad = new InterstitialAd(clic);
+      ad = new InterstitialAd(adUnitId);
       AdRequest request = new AdRequest.Builder().Build();
       ad.LoadAd(request);
       ad.OnAdLoaded += OnAdLoaded;
@@ -109,7 +109,7 @@ public class ProcheeScript : MonoBehaviour
     }
     public void buy4()
     {
-      ad = new InterstitialAd(clic);
+      ad = new InterstitialAd(adUnitId);
       AdRequest request = new AdRequest.Builder().Build();
       ad.LoadAd(request);
       ad.OnAdLoaded += OnAdLoaded;
@@ -117,7 +117,7 @@ public class ProcheeScript : MonoBehaviour
     }
     public void buy3()
     {
-      ad = new InterstitialAd(clic);
+      ad = new InterstitialAd(adUnitId);
       AdRequest request = new AdRequest.Builder().Build();
       ad.LoadAd(request);
       ad.OnAdLoaded += OnAdLoaded;
