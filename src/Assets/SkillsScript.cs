@@ -286,13 +286,13 @@ public class SkillsScript : MonoBehaviour
         AdRequest request = new AdRequest.Builder().Build();
         ad.LoadAd(request);
         ad.OnAdLoaded += OnAdLoaded;
-        ad.OnAdLeavingApplication += OnAdClecked;
+        ad.OnAdLeavingApplication += OnAdClicked;
     }
     public void OnAdLoaded(object sender, System.EventArgs args)
     {
         ad.Show();
     }
-    public void OnAdClecked(object sender, System.EventArgs args)
+    public void OnAdClicked(object sender, System.EventArgs args)
     {
         ochki = ochki + 2;
         PlayerPrefs.SetInt("Ochki", ochki);
