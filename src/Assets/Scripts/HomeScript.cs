@@ -81,7 +81,6 @@ public class HomeScript : MonoBehaviour {
 
 	public void buy1 () {
 		if (MoneyMob >= 0) {
-			MoneyMob = MoneyMob;
 			ad = new InterstitialAd(adUnitId);
 			AdRequest request = new AdRequest.Builder()
 				.Build();
